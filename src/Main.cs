@@ -253,6 +253,7 @@ namespace DownloadReplay
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 StreamReader readStream = new StreamReader(response.GetResponseStream());
                 string all_programme = readStream.ReadToEnd();
+                readStream.Close();
                 ListFlux.Items.Clear();
                 if (all_programme != "Aucun programme trouvé !" )
                 {
