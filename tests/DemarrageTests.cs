@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +24,36 @@ namespace DownloadReplay.Tests
             Assert.Equal(new[] { "Par programme", "Statut", "Par Date" }, fenetre.Sur(() => onglets.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray()));
             Assert.Equal("Version : 1.0.0.0", fenetre.Sur(() => fenetre.Controle<MetroLabel>("version_label").Text));
             Assert.Equal("En attente ...", fenetre.Sur(() => fenetre.Controle<MetroLabel>("label_choix_etat").Text));
+        }
+
+        private string[] OuvrirUneAutreFenetre()
+        {
+            fenetre.Sur(() =>
+            {
+                Main autre = new Main();
+                autre.Show();
+                autre.Hide();
+            });
+            return fenetre.Messages().ToArray();
+        }
+
+        [Fact]
+        public void LaVersionDuServeurDeMiseAJourEstCompareeALaSienne()
+        {
+            string version = Path.Combine(fenetre.Serveur, "version");
+            fenetre.Messages();
+            Assert.Empty(OuvrirUneAutreFenetre());
+            try
+            {
+                File.WriteAllText(version, "2.0.0.0");
+                Assert.Equal(new[] { "Mise à jour : Une mise à jour est disponible : Version actuelle 1.0.0.0 - Version disponible 2.0.0.0\nMettre à jour ?" }, OuvrirUneAutreFenetre());
+                File.Delete(version);
+                Assert.StartsWith("Erreur MAJ : ", OuvrirUneAutreFenetre().Single());
+            }
+            finally
+            {
+                File.WriteAllText(version, "1.0.0.0");
+            }
         }
 
         private static string[] CliquerColonne(Fenetre fenetre, ListView liste, int colonne)

@@ -1,0 +1,117 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using MetroFramework.Controls;
+using Xunit;
+
+namespace DownloadReplay.Tests
+{
+    [Collection("Fenetre")]
+    public class ProgrammesTests
+    {
+        private readonly Fenetre fenetre;
+
+        public ProgrammesTests(Fenetre fenetre)
+        {
+            this.fenetre = fenetre;
+        }
+
+        private string[] Lignes(ListView liste)
+        {
+            return fenetre.Sur(() => liste.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).OrderBy(l => l).ToArray());
+        }
+
+        /// <summary>Picks the channel, then the listed programme, and sets the extra seconds.</summary>
+        private void Choisir(string chaine, int id, string avant, string apres)
+        {
+            fenetre.Sur(() =>
+            {
+                fenetre.Onglet("tab_prog");
+                fenetre.Controle<MetroComboBox>("nom_chaine_prog").SelectedItem = chaine;
+                fenetre.Controle<MetroTextBox>("temps_avant").Text = avant;
+                fenetre.Controle<MetroTextBox>("temps_apres").Text = apres;
+                fenetre.Main.ListFlux.Items.Cast<ListViewItem>().Single(i => ((programme)i.Tag).id == id).Selected = true;
+            });
+        }
+
+        private void Telecharger()
+        {
+            fenetre.Sur(() => fenetre.Main.ListFlux.ContextMenuStrip.Items[0].PerformClick());
+        }
+
+        private static long Unix(string date)
+        {
+            return new DateTimeOffset(DateTime.ParseExact(date, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)).ToUnixTimeSeconds();
+        }
+
+        [Fact]
+        public void ChoisirUneChaineListeSesProgrammes()
+        {
+            MetroComboBox chaine = fenetre.Controle<MetroComboBox>("nom_chaine_prog");
+            fenetre.Onglet("tab_prog");
+            fenetre.Sur(() => chaine.SelectedItem = "France2HD");
+            Assert.Equal(new[]
+            {
+                "Journal de 13h|Les informations de la mi-journée|Information|2026-12-12 13:00:00|2026-12-12 13:45:00",
+                "Télématin|Le réveil en douceur|Magazine|2026-12-09 06:30:00|2026-12-09 09:00:00"
+            }, Lignes(fenetre.Main.ListFlux));
+            fenetre.Sur(() => chaine.SelectedItem = "W9");
+            Assert.Empty(Lignes(fenetre.Main.ListFlux));
+        }
+
+        [Fact]
+        public void TelechargerUnProgrammeEcritSesSegmentsEtGardeLesFichiersDejaLa()
+        {
+            Choisir("TF1HD", 1002, "20", "10");
+            long debut = Unix("2026-12-10 20:40:00") - 20;
+            string[] attendus = Enumerable.Range(0, 15).Select(i => "channel=3&timestamp=" + (debut + 10 * i)).ToArray();
+
+            Telecharger();
+            Assert.Equal(attendus, fenetre.Segments("Vidéos/Météo.ts"));
+            Assert.Empty(Lignes(fenetre.Main.list_telechargement));
+            Assert.Equal("En attente ...", fenetre.Sur(() => fenetre.Controle<MetroLabel>("label_choix_etat").Text));
+
+            Telecharger();
+            Assert.Equal(attendus, fenetre.Segments("Vidéos/Météo 2026-12-10 204000.ts"));
+
+            fenetre.Messages();
+            Telecharger();
+            Assert.Equal(new[] { "Erreur : Vous avez déjà télécharger ce programme, merci de le supprimer !" }, fenetre.Messages());
+            Assert.Empty(Lignes(fenetre.Main.list_telechargement));
+        }
+
+        [Fact]
+        public void LeStatutSuitUnTelechargementEtArreterLeStoppe()
+        {
+            ListView statut = fenetre.Main.list_telechargement;
+            MetroProgressSpinner spinner = fenetre.Controle<MetroProgressSpinner>("metroProgressSpinner1");
+            MetroLabel etat = fenetre.Controle<MetroLabel>("label_choix_etat");
+            Choisir("TF1HD", 1004, "300", "300");
+            Telecharger();
+            fenetre.Attendre(() => statut.Items.Count == 1 && statut.Items[0].SubItems[1].Text != "0%");
+
+            string[] ligne = Lignes(statut).Single().Split('|');
+            Assert.Equal("Le grand film", ligne[0]);
+            Assert.Matches(@"^[1-9][0-9]?%$", ligne[1]);
+            Assert.Equal("TF1HD", ligne[2]);
+            Assert.Matches(@"^[0-9.,]+kB/s$", ligne[3]);
+            Assert.Equal("Un film d'aventure", ligne[4]);
+            Assert.StartsWith("En cours de téléchargement ", fenetre.Sur(() => etat.Text));
+            Assert.True(fenetre.Sur(() => spinner.Value) > 0);
+
+            int faits = fenetre.Sur(() =>
+            {
+                fenetre.Onglet("status_page");
+                statut.Items[0].Selected = true;
+                int val = ((telechargement)statut.Items[0].Tag).val;
+                statut.ContextMenuStrip.Items[0].PerformClick();
+                return val;
+            });
+            Assert.Empty(Lignes(statut));
+            Assert.InRange(fenetre.Segments("Vidéos/Le grand film.ts").Count, faits, faits + 1);
+            Assert.Equal("En attente ...", fenetre.Sur(() => etat.Text));
+            Assert.Equal(0, fenetre.Sur(() => spinner.Value));
+        }
+    }
+}
