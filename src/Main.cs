@@ -77,6 +77,12 @@ namespace DownloadReplay
 
         public void changeProgress(int val, int id, int max = 100)
         {
+            if (InvokeRequired) //Appel du thread de téléchargement : la fenêtre se met à jour sur son propre thread
+            {
+                Invoke(new Action(() => changeProgress(val, id, max)));
+                return;
+            }
+
             if (val == 0) //Cas d'initialisation
             {
                 metroProgressSpinner1.EnsureVisible = true;
