@@ -16,7 +16,7 @@ namespace DownloadReplay.Tests
     /// <summary>
     /// The program's window, run on its own UI thread as Program.Main runs it, in a working folder of
     /// its own, with the stub server (a copy of it in Serveur) as its proxy. Every message box it
-    /// shows is noted ("caption : text") and answered with Reponse. The window is never closed:
+    /// shows is noted ("caption : text") and answered No. The window is never closed:
     /// closing it ends the process.
     /// </summary>
     public class Fenetre : IDisposable
@@ -24,7 +24,6 @@ namespace DownloadReplay.Tests
         public Main Main;
         public string Serveur;
         private Process serveur;
-        public DialogResult Reponse = DialogResult.No;
         private readonly List<string> messages = new List<string>();
         private readonly HashSet<Form> vus = new HashSet<Form>();
 
@@ -89,7 +88,7 @@ namespace DownloadReplay.Tests
                 FieldInfo texte = boite.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 lock (messages)
                     messages.Add(boite.Text + " : " + texte?.GetValue(boite));
-                boite.DialogResult = Reponse;
+                boite.DialogResult = DialogResult.No;
             }
         }
 
