@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.IO;
+using System.Windows.Forms;
 
 namespace DownloadReplay
 {
@@ -19,34 +20,42 @@ namespace DownloadReplay
             BinaryWriter writer = new BinaryWriter(new StreamWriter(nom).BaseStream);
             int count = fichiers.Count;
             int compt = 0;
-            foreach (string f in fichiers)
+            try
             {
-                if (_shouldStop)
-                    break;
-                HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(f);
-                HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-
-                // ContentLength is -1 when the server sends no length, so the segment is then
-                // streamed to the end instead.
-                int length = (int)httpWebResponse.ContentLength;
-                BinaryReader reader = new BinaryReader(httpWebResponse.GetResponseStream());
-                if (length >= 0)
+                foreach (string f in fichiers)
                 {
-                    byte[] data = reader.ReadBytes(length);
-                    writer.Write(data);
-                }
-                else
-                {
-                    // Flush the writer's buffer first so the streamed bytes land after the earlier
-                    // segments.
-                    writer.Flush();
-                    reader.BaseStream.CopyTo(writer.BaseStream);
-                }
-                reader.Close();
+                    if (_shouldStop)
+                        break;
+                    HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(f);
+                    using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                    {
+                        // ContentLength is -1 when the server sends no length, so the segment is then
+                        // streamed to the end instead.
+                        int length = (int)httpWebResponse.ContentLength;
+                        BinaryReader reader = new BinaryReader(httpWebResponse.GetResponseStream());
+                        if (length >= 0)
+                        {
+                            byte[] data = reader.ReadBytes(length);
+                            writer.Write(data);
+                        }
+                        else
+                        {
+                            // Flush the writer's buffer first so the streamed bytes land after the earlier
+                            // segments.
+                            writer.Flush();
+                            reader.BaseStream.CopyTo(writer.BaseStream);
+                        }
+                        reader.Close();
+                    }
 
-                main.changeProgress(++compt, id, count);
+                    main.changeProgress(++compt, id, count);
+                }
             }
-            // Sent after the loop, so it also fires when stopped early.
+            catch (Exception ex)
+            {
+                main.Invoke(new Action(() => MessageBox.Show(main, ex.Message, "Erreur Téléchargement", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+            }
+            // Sent after the loop, so it also fires when stopped early or on an error.
             main.changeProgress(0, -1, 100);
             writer.Close();
         }

@@ -126,11 +126,12 @@ namespace DownloadReplay.Tests
 
         /// <summary>
         /// What each segment of a downloaded file carries ("channel=N&timestamp=T"), once the
-        /// download has ended (its row gone, "En attente ..." back) and closed the file.
+        /// download has ended (its row gone, or the rows of failed ones left, "En attente ..." back)
+        /// and closed the file.
         /// </summary>
-        public List<string> Segments(string chemin)
+        public List<string> Segments(string chemin, int lignes = 0)
         {
-            Attendre(() => Main.list_telechargement.Items.Count == 0 && Controle<Label>("label_choix_etat").Text == "En attente ...");
+            Attendre(() => Main.list_telechargement.Items.Count == lignes && Controle<Label>("label_choix_etat").Text == "En attente ...");
             byte[] octets = null;
             Attendre(() =>
             {

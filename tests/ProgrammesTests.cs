@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MetroFramework.Controls;
@@ -38,6 +40,22 @@ namespace DownloadReplay.Tests
         private void Telecharger()
         {
             fenetre.Sur(() => fenetre.Main.ListFlux.ContextMenuStrip.Items[0].PerformClick());
+        }
+
+        /// <summary>Runs a test with these programmes added to the listing server's.</summary>
+        private void AvecProgrammes(Action test, params string[] programmes)
+        {
+            string fichier = Path.Combine(fenetre.Serveur, "programmes.txt");
+            string avant = File.ReadAllText(fichier);
+            try
+            {
+                File.AppendAllLines(fichier, programmes);
+                test();
+            }
+            finally
+            {
+                File.WriteAllText(fichier, avant);
+            }
         }
 
         private static long Unix(string date)
@@ -112,6 +130,33 @@ namespace DownloadReplay.Tests
             Assert.InRange(fenetre.Segments("Vidéos/Le grand film.ts").Count, faits, faits + 1);
             Assert.Equal("En attente ...", fenetre.Sur(() => etat.Text));
             Assert.Equal(0, fenetre.Sur(() => spinner.Value));
+        }
+
+        [Fact]
+        public void UnSegmentQuiManqueArreteLeTelechargementEtLeDit()
+        {
+            DateTime debut = DateTime.Now.AddSeconds(-20);
+            AvecProgrammes(() =>
+            {
+                Choisir("France5", 2003, "0", "0");
+                fenetre.Messages();
+                Telecharger();
+                List<string> messages = new List<string>();
+                fenetre.Attendre(() =>
+                {
+                    messages.AddRange(fenetre.Messages());
+                    return messages.Count > 0;
+                });
+                Assert.StartsWith("Erreur Téléchargement : ", messages.Single());
+                long premier = new DateTimeOffset(debut).ToUnixTimeSeconds();
+                Assert.Equal(Enumerable.Range(0, 3).Select(i => "channel=7&timestamp=" + (premier + 10 * i)), fenetre.Segments("Vidéos/En direct.ts", 1));
+                fenetre.Sur(() =>
+                {
+                    fenetre.Onglet("status_page");
+                    fenetre.Main.list_telechargement.Items[0].Selected = true;
+                    fenetre.Main.list_telechargement.ContextMenuStrip.Items[0].PerformClick();
+                });
+            }, "2003|En direct|France5|Le direct|" + debut.ToString("yyyy-MM-dd HH:mm:ss") + "|" + debut.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "|60|Direct");
         }
     }
 }

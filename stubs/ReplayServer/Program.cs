@@ -81,10 +81,16 @@ namespace ReplayServer
 
         /// <summary>
         /// 50 transport stream packets of 188 bytes (sync byte 0x47) that carry the channel and the time.
-        /// Every other segment is sent without a Content-Length (chunked).
+        /// Every other segment is sent without a Content-Length (chunked); one not yet broadcast is not found.
         /// </summary>
         static void Segment(HttpListenerResponse response, string chaine, long timestamp)
         {
+            // What has not been broadcast yet can't be replayed.
+            if (timestamp > DateTimeOffset.UtcNow.ToUnixTimeSeconds())
+            {
+                response.StatusCode = 404;
+                return;
+            }
             byte[] paquet = Enumerable.Repeat((byte)0xFF, 188).ToArray();
             paquet[0] = 0x47;
             Encoding.ASCII.GetBytes("channel=" + chaine + "&timestamp=" + timestamp).CopyTo(paquet, 1);
