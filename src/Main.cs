@@ -123,7 +123,7 @@ namespace DownloadReplay
         {
             if (ajoute)
             {
-                ListViewItem ListItem = list_telechargement.Items[list_telechargement.Items.IndexOfKey(tel._prog.titre)];
+                ListViewItem ListItem = list_telechargement.Items[list_telechargement.Items.IndexOfKey(tel._prog.id.ToString())];
                 ListItem.Tag = tel;
                 ListItem.SubItems[1].Text = ((tel.val * 100) / tel.max).ToString() + "%";
                 ListItem.SubItems[3].Text = recuperer_debit(tel).ToString()+"kB/s";
@@ -131,7 +131,7 @@ namespace DownloadReplay
                 list_Download[tel._prog.id] = tel;
             }
             else
-                list_telechargement.Items.RemoveByKey(tel._prog.titre);
+                list_telechargement.Items.RemoveByKey(tel._prog.id.ToString());
         }
 
 
@@ -308,7 +308,7 @@ namespace DownloadReplay
         private void ajouter_telechargement(telechargement _telechargement)
         {
             ListViewItem ListItem = new ListViewItem();
-            ListItem.Name = _telechargement._prog.titre;
+            ListItem.Name = _telechargement._prog.id.ToString();
             ListItem.Text = _telechargement._prog.titre;
             ListItem.Tag = _telechargement;
             ListItem.SubItems.Add(((_telechargement.val * 100) / _telechargement.max).ToString() + "%");

@@ -133,6 +133,23 @@ namespace DownloadReplay.Tests
         }
 
         [Fact]
+        public void DeuxTelechargementsDuMemeTitreOntChacunLeurLigne()
+        {
+            AvecProgrammes(() =>
+            {
+                ListView statut = fenetre.Main.list_telechargement;
+                Choisir("France3", 2001, "0", "200");
+                Telecharger();
+                Choisir("France3", 2002, "0", "200");
+                Telecharger();
+                fenetre.Attendre(() => statut.Items.Count == 2 && statut.Items.Cast<ListViewItem>().All(i => i.SubItems[1].Text != "0%"));
+                Assert.Equal(26, fenetre.Segments("Vidéos/Flash.ts").Count);
+                Assert.Equal(26, fenetre.Segments("Vidéos/Flash 2026-12-12 120000.ts").Count);
+            }, "2001|Flash|France3|Le flash|2026-12-12 08:00:00|2026-12-12 08:01:00|60|Information",
+               "2002|Flash|France3|Le flash|2026-12-12 12:00:00|2026-12-12 12:01:00|60|Information");
+        }
+
+        [Fact]
         public void UnSegmentQuiManqueArreteLeTelechargementEtLeDit()
         {
             DateTime debut = DateTime.Now.AddSeconds(-20);
