@@ -255,15 +255,15 @@ namespace DownloadReplay
 
             if (choix.Text != "")
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://httptoudp.kwaoo.me/tv/replay/" + choix.Text);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                StreamReader readStream = new StreamReader(response.GetResponseStream());
-                string all_programme = readStream.ReadToEnd();
-                readStream.Close();
-                ListFlux.Items.Clear();
-                if (all_programme != "Aucun programme trouvé !" )
+                try
                 {
-                    try
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://httptoudp.kwaoo.me/tv/replay/" + choix.Text);
+                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                    StreamReader readStream = new StreamReader(response.GetResponseStream());
+                    string all_programme = readStream.ReadToEnd();
+                    readStream.Close();
+                    ListFlux.Items.Clear();
+                    if (all_programme != "Aucun programme trouvé !" )
                     {
                         string[] all_prog = all_programme.Split(new string[] { "%#%" }, StringSplitOptions.None);
                         foreach (string prog in all_prog)
@@ -297,10 +297,10 @@ namespace DownloadReplay
                             }
                         }
                     }
-                    catch(Exception ex)
-                    {
-                        MessageBox.Show(ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
+                }
+                catch(Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -400,56 +400,63 @@ namespace DownloadReplay
         {
             if(ListFlux.SelectedItems.Count >0)
             {
-                programme prog = (programme)ListFlux.SelectedItems[0].Tag;
-
-                var cultureInfo = CultureInfo.InvariantCulture;
-
-                //Calcul timestamps explicite avec temps supllémentaires
-                DateTime debut_time = DateTime.ParseExact(prog.debut_date, "yyyy-MM-dd HH:mm:ss", cultureInfo);
-                debut_time = debut_time.ToUniversalTime();
-                int debut_m3u = (int)(debut_time.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds - int.Parse(temps_avant.Text);
-
-                DateTime fin_time = DateTime.ParseExact(prog.fin_date, "yyyy-MM-dd HH:mm:ss", cultureInfo);
-                fin_time = fin_time.ToUniversalTime();
-                int fin_m3u = ((int)(fin_time.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds) - debut_m3u + int.Parse(temps_apres.Text);
-
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://ktv.zone/m3u.m3u8?channel=" + obtenirNumeroChaine(prog.chaine) + "&timestamp=" + debut_m3u + "&duration=" + Math.Ceiling(fin_m3u / 10.0));
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                StreamReader readStream = new StreamReader(response.GetResponseStream());
-
-                string m3u8 = null;
-                List<string> url = new List<string>();
-                while ((m3u8 = readStream.ReadLine()) != null)
-                { //Nettoyage de la liste des URL
-                    if (m3u8.StartsWith("http"))
-                    {
-                        url.Add(m3u8);
-                    }
-                }
-                readStream.Close();
-
-                verifierDossier();
-
-                //Construction du nom de fichier
-                String str_path = "Vidéos/" + remplacerCaracteresSpeciaux(prog.titre);
-                if (File.Exists(str_path + ".ts")) //Cas ou le fichier avec le même nom existe déjà
+                try
                 {
-                    str_path += remplacerCaracteresSpeciaux(" " + prog.debut_date);
-                    if (File.Exists(str_path + ".ts")) //Cas ou le fichier déjà télécharger est rechargée
-                    {
-                        MessageBox.Show("Vous avez déjà télécharger ce programme, merci de le supprimer !", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
+                    programme prog = (programme)ListFlux.SelectedItems[0].Tag;
+
+                    var cultureInfo = CultureInfo.InvariantCulture;
+
+                    //Calcul timestamps explicite avec temps supllémentaires
+                    DateTime debut_time = DateTime.ParseExact(prog.debut_date, "yyyy-MM-dd HH:mm:ss", cultureInfo);
+                    debut_time = debut_time.ToUniversalTime();
+                    int debut_m3u = (int)(debut_time.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds - int.Parse(temps_avant.Text);
+
+                    DateTime fin_time = DateTime.ParseExact(prog.fin_date, "yyyy-MM-dd HH:mm:ss", cultureInfo);
+                    fin_time = fin_time.ToUniversalTime();
+                    int fin_m3u = ((int)(fin_time.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds) - debut_m3u + int.Parse(temps_apres.Text);
+
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://ktv.zone/m3u.m3u8?channel=" + obtenirNumeroChaine(prog.chaine) + "&timestamp=" + debut_m3u + "&duration=" + Math.Ceiling(fin_m3u / 10.0));
+                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                    StreamReader readStream = new StreamReader(response.GetResponseStream());
+
+                    string m3u8 = null;
+                    List<string> url = new List<string>();
+                    while ((m3u8 = readStream.ReadLine()) != null)
+                    { //Nettoyage de la liste des URL
+                        if (m3u8.StartsWith("http"))
+                        {
+                            url.Add(m3u8);
+                        }
                     }
+                    readStream.Close();
+
+                    verifierDossier();
+
+                    //Construction du nom de fichier
+                    String str_path = "Vidéos/" + remplacerCaracteresSpeciaux(prog.titre);
+                    if (File.Exists(str_path + ".ts")) //Cas ou le fichier avec le même nom existe déjà
+                    {
+                        str_path += remplacerCaracteresSpeciaux(" " + prog.debut_date);
+                        if (File.Exists(str_path + ".ts")) //Cas ou le fichier déjà télécharger est rechargée
+                        {
+                            MessageBox.Show("Vous avez déjà télécharger ce programme, merci de le supprimer !", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+                    }
+
+                    telechargement _telechargement = new telechargement();
+                    Thread t = new Thread(_telechargement.workerObject.DoWork);
+
+                    _telechargement.workerObject.DefFichiers(url, str_path + ".ts", this, prog.id); //On défini le fichier et les URL
+                    _telechargement.chemin = str_path + ".ts";
+                    _telechargement._prog = prog;
+                    ajouter_telechargement(_telechargement);
+                    t.Start();
                 }
-
-                telechargement _telechargement = new telechargement();
-                Thread t = new Thread(_telechargement.workerObject.DoWork);
-
-                _telechargement.workerObject.DefFichiers(url, str_path + ".ts", this, prog.id); //On défini le fichier et les URL
-                _telechargement.chemin = str_path + ".ts";
-                _telechargement._prog = prog;
-                ajouter_telechargement(_telechargement);
-                t.Start();
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

@@ -175,5 +175,27 @@ namespace DownloadReplay.Tests
                 });
             }, "2003|En direct|France5|Le direct|" + debut.ToString("yyyy-MM-dd HH:mm:ss") + "|" + debut.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "|60|Direct");
         }
+
+        [Fact]
+        public void UneListeIllisibleOuUnTempsVideAfficheUneErreur()
+        {
+            string fichier = Path.Combine(fenetre.Serveur, "programmes.txt");
+            fenetre.Messages();
+            File.Move(fichier, fichier + ".bak");
+            try
+            {
+                fenetre.Sur(() => fenetre.Controle<MetroComboBox>("nom_chaine_prog").SelectedItem = "ArteHD");
+            }
+            finally
+            {
+                File.Move(fichier + ".bak", fichier);
+            }
+            Assert.StartsWith("Erreur : ", fenetre.Messages().Single());
+
+            Choisir("TF1HD", 1001, "", "0");
+            Telecharger();
+            Assert.StartsWith("Erreur : ", fenetre.Messages().Single());
+            Assert.Equal(0, fenetre.Sur(() => fenetre.Main.list_telechargement.Items.Count));
+        }
     }
 }
