@@ -24,7 +24,7 @@ namespace DownloadReplay.Tests
             return fenetre.Sur(() => liste.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).OrderBy(l => l).ToArray());
         }
 
-        /// <summary>Picks the channel, then the listed programme alone, and sets the extra seconds.</summary>
+        /// <summary>Picks the channel, then the listed programme, and sets the extra seconds.</summary>
         private void Choisir(string chaine, int id, string avant, string apres)
         {
             fenetre.Sur(() =>
@@ -33,8 +33,7 @@ namespace DownloadReplay.Tests
                 fenetre.Controle<MetroComboBox>("nom_chaine_prog").SelectedItem = chaine;
                 fenetre.Controle<MetroTextBox>("temps_avant").Text = avant;
                 fenetre.Controle<MetroTextBox>("temps_apres").Text = apres;
-                foreach (ListViewItem ligne in fenetre.Main.ListFlux.Items)
-                    ligne.Selected = ((programme)ligne.Tag).id == id;
+                fenetre.Main.ListFlux.Items.Cast<ListViewItem>().Single(i => ((programme)i.Tag).id == id).Selected = true;
             });
         }
 
