@@ -40,7 +40,7 @@ namespace DownloadReplay
             this.debut = new System.Windows.Forms.ColumnHeader();
             this.fin = new System.Windows.Forms.ColumnHeader();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.testttToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.telechargerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.metroLabel5 = new MetroFramework.Controls.MetroLabel();
             this.metroLabel4 = new MetroFramework.Controls.MetroLabel();
             this.temps_apres = new MetroFramework.Controls.MetroTextBox();
@@ -178,16 +178,16 @@ namespace DownloadReplay
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.testttToolStripMenuItem});
+            this.telechargerToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(136, 26);
             // 
-            // testttToolStripMenuItem
+            // telechargerToolStripMenuItem
             // 
-            this.testttToolStripMenuItem.Name = "testttToolStripMenuItem";
-            this.testttToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
-            this.testttToolStripMenuItem.Text = "Télécharger";
-            this.testttToolStripMenuItem.Click += new System.EventHandler(this.testttToolStripMenuItem_Click);
+            this.telechargerToolStripMenuItem.Name = "telechargerToolStripMenuItem";
+            this.telechargerToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
+            this.telechargerToolStripMenuItem.Text = "Télécharger";
+            this.telechargerToolStripMenuItem.Click += new System.EventHandler(this.telechargerToolStripMenuItem_Click);
             // 
             // metroLabel5
             // 
@@ -580,7 +580,7 @@ namespace DownloadReplay
         private MetroFramework.Controls.MetroLabel metroLabel1;
         private MetroFramework.Controls.MetroComboBox nom_chaine_prog;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem testttToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem telechargerToolStripMenuItem;
         private MetroFramework.Controls.MetroTextBox temps_apres;
         private MetroFramework.Controls.MetroTextBox temps_avant;
         private MetroFramework.Controls.MetroLabel metroLabel3;

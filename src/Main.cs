@@ -396,7 +396,7 @@ namespace DownloadReplay
             list_telechargement.Sort();
         }
 
-        private void testttToolStripMenuItem_Click(object sender, EventArgs e)
+        private void telechargerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if(ListFlux.SelectedItems.Count >0)
             {
