@@ -544,8 +544,8 @@ namespace DownloadReplay
             this.MinimumSize = new System.Drawing.Size(830, 534);
             this.Name = "Main";
             this.Text = "Téléchargement des replays";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_Closed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Main_Closed);
+            this.Load += new System.EventHandler(this.Main_Load);
             this.metroTabControl.ResumeLayout(false);
             this.tab_prog.ResumeLayout(false);
             this.tab_prog.PerformLayout();

@@ -45,7 +45,7 @@ namespace DownloadReplay
 
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             try
             {
@@ -70,7 +70,7 @@ namespace DownloadReplay
             }
         }
 
-        private void Form1_Closed(object sender, EventArgs e)
+        private void Main_Closed(object sender, EventArgs e)
         {
             Process.GetCurrentProcess().Kill();
         }
